@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Ages;
+
+public class AgeCreateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Ages;
+
+public class AgeUpdateDto
+{
+    public string Name { get; set; }
+}

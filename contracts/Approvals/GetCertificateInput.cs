@@ -1,0 +1,8 @@
+using System;
+
+namespace Zaltavan.School.Approvals;
+
+public class GetCertificateInput
+{
+    public Guid Id { get; set; }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Zaltavan.School.Approvals;
+
+public class LeaveSchoolCreateDto
+{
+    public Guid StudentId { get; set; }
+    public Guid AppUserId { get; set; }
+    public string Reason { get; set; }
+    public DateTime LeaveDate { get; set; }
+}

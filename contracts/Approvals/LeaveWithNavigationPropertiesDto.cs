@@ -1,0 +1,9 @@
+using Volo.Abp.Identity;
+
+namespace Zaltavan.School.Approvals;
+
+public class LeaveWithNavigationPropertiesDto
+{
+    public LeaveDto Leave { get; set; }
+    public IdentityUserDto AppUser { get; set; }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zaltavan.School.Attachments;
+
+public class GetAttachmentsInput : PagedResultRequestDto
+{
+    public string FilterText { get; set; }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Threading.Tasks;
+using Volo.Abp.Application.Dtos;
+using Volo.Abp.Application.Services;
+using Volo.Abp.Content;
+using Zaltavan.School.Shared;
+
+namespace Zaltavan.School.Attachments;
+
+public interface IAttachmentsAppService : IApplicationService
+{
+    Task<PagedResultDto<AttachmentDto>> GetListAsync(GetAttachmentsInput input);
+
+    Task<AttachmentDto> GetAsync(Guid id);
+
+    Task<AttachmentDto> CreateAsync(AttachmentCreateDto input);
+
+    Task<AttachmentDto> UpdateAsync(Guid id, AttachmentUpdateDto input);
+
+    Task DeleteAsync(Guid id);
+
+    Task<IRemoteStreamContent> GetListAsExcelFileAsync(AttachmentExcelDownloadDto input);
+
+    Task<DownloadTokenResultDto> GetDownloadTokenAsync();
+}

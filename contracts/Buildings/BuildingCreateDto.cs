@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Buildings;
+
+public class BuildingCreateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Buildings;
+
+public class BuildingUpdateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Classes;
+
+public class ClassCategoryUpdateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Zaltavan.School.Contacts;
+
+public class ContactPersonUpdateDto
+{
+    public string Name { get; set; }
+    public Guid StudentId { get; set; }
+}

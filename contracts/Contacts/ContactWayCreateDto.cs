@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Contacts;
+
+public class ContactWayCreateDto
+{
+    public string Name { get; set; }
+}

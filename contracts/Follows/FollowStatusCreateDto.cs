@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Follows;
+
+public class FollowStatusCreateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Follows;
+
+public class FollowUpWayUpdateDto
+{
+    public string Name { get; set; }
+}

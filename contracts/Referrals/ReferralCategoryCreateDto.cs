@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Referrals;
+
+public class ReferralCategoryCreateDto
+{
+    public string Name { get; set; }
+}

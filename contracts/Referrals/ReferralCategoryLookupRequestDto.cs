@@ -1,0 +1,7 @@
+using Zaltavan.School.Shared;
+
+namespace Zaltavan.School.Referrals;
+
+public class ReferralCategoryLookupRequestDto : LookupRequestDto
+{
+}

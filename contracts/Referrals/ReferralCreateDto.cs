@@ -1,0 +1,12 @@
+using System;
+
+namespace Zaltavan.School.Referrals;
+
+public class ReferralCreateDto
+{
+    public string Name { get; set; }
+    public Guid StudentId { get; set; }
+    public Guid AppUserId { get; set; }
+    public Guid ReferralCategoryId { get; set; }
+    public decimal Amount { get; set; }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Zaltavan.School.Referrals;
+
+public class ReferralSettlementNoteCreateDto
+{
+    public string Content { get; set; }
+    public Guid? ReferralSettlementId { get; set; }
+}

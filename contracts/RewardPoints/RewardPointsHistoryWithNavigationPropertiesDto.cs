@@ -1,0 +1,9 @@
+using Volo.Abp.Identity;
+
+namespace Zaltavan.School.RewardPoints;
+
+public class RewardPointsHistoryWithNavigationPropertiesDto
+{
+    public RewardPointsHistoryDto RewardPointsHistory { get; set; }
+    public IdentityUserDto AppUser { get; set; }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zaltavan.School.Salaries;
+
+public class GetPayStructurePayUnitsInput : PagedResultRequestDto
+{
+    public string FilterText { get; set; }
+}

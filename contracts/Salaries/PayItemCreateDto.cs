@@ -1,0 +1,10 @@
+using System;
+
+namespace Zaltavan.School.Salaries;
+
+public class PayItemCreateDto
+{
+    public Guid SalaryId { get; set; }
+    public Guid PayUnitId { get; set; }
+    public decimal Amount { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Salaries;
+
+public class PayStructureCreateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Salaries;
+
+public class PayStructureUpdateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Salaries;
+
+public class PayUnitCategoryUpdateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Zaltavan.School.Salaries;
+
+public class SalaryUpdateDto
+{
+    public string Name { get; set; }
+    public Guid StaffId { get; set; }
+    public Guid PayStructureId { get; set; }
+    public decimal Amount { get; set; }
+}

@@ -1,0 +1,8 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zaltavan.School.SchoolGrades;
+
+public class GetSchoolGradesInput : PagedResultRequestDto
+{
+    public string FilterText { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.SchoolGrades;
+
+public class SchoolGradeCreateDto
+{
+    public string Name { get; set; }
+}

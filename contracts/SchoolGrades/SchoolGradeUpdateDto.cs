@@ -1,0 +1,6 @@
+namespace Zaltavan.School.SchoolGrades;
+
+public class SchoolGradeUpdateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Schools;
+
+public class SchoolUnitCreateDto
+{
+    public string Name { get; set; }
+}

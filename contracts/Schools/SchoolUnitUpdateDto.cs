@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Schools;
+
+public class SchoolUnitUpdateDto
+{
+    public string Name { get; set; }
+}

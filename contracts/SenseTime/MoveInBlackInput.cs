@@ -1,0 +1,6 @@
+namespace Zaltavan.School.SenseTime;
+
+public class MoveInBlackInput
+{
+    public long UserId { get; set; }
+}

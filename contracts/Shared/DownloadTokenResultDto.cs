@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Shared;
+
+public class DownloadTokenResultDto
+{
+    public string Token { get; set; }
+}

@@ -1,0 +1,7 @@
+namespace Zaltavan.School.Shared;
+
+public class LookupDto<TKey>
+{
+    public TKey Id { get; set; }
+    public string DisplayName { get; set; }
+}

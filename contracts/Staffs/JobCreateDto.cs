@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Staffs;
+
+public class JobCreateDto
+{
+    public string Name { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Staffs;
+
+public class JobUpdateDto
+{
+    public string Name { get; set; }
+}

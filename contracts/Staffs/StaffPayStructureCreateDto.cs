@@ -1,0 +1,10 @@
+using System;
+
+namespace Zaltavan.School.Staffs;
+
+public class StaffPayStructureCreateDto
+{
+    public Guid StaffId { get; set; }
+    public Guid PayStructureId { get; set; }
+    public decimal Amount { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Terms;
+
+public class TermMeasureUnitCreateDto
+{
+    public string Name { get; set; }
+}

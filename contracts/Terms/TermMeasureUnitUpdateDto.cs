@@ -1,0 +1,6 @@
+namespace Zaltavan.School.Terms;
+
+public class TermMeasureUnitUpdateDto
+{
+    public string Name { get; set; }
+}
