@@ -16,9 +16,30 @@ public class SchoolStore
         Seed = seed;
         this["AppUser"].AddRange(seed.GetSection("Users").GetChildren().Select(u => NewRecord(u["Name"])));
         this["FiscalYear"].AddRange(seed.GetSection("FiscalYears").GetChildren().Select(y => NewRecord(y["Name"])));
+        var groups = seed.GetSection("SenseLink:Groups").GetChildren().ToList();
+        this["SenseLinkGroup"].AddRange(groups.Select((g, i) => new JsonObject { ["id"] = i + 1, ["name"] = g["Name"] }));
+        var users = seed.GetSection("SenseLink:Users").GetChildren().ToList();
+        this["SenseLinkUser"].AddRange(users.Select((u, i) => new JsonObject
+            { ["id"] = i + 1, ["name"] = u["Name"], ["groupId"] = long.Parse(u["GroupId"] ?? "0"), ["blocklisted"] = false }));
     }
 
     public IConfigurationSection Seed { get; }
+
+    /// <summary>
+    /// Certificate texts kept for a record id.
+    /// </summary>
+    public Dictionary<string, List<string>> Certificates { get; } = new Dictionary<string, List<string>>();
+
+    /// <summary>
+    /// Exported files by their FileToken.
+    /// </summary>
+    public Dictionary<string, StoredFile> TempFiles { get; } = new Dictionary<string, StoredFile>();
+
+    public Dictionary<string, StoredFile> Uploads { get; } = new Dictionary<string, StoredFile>();
+
+    public HashSet<string> Tokens { get; } = new HashSet<string>();
+
+    public int SerialNumberCounter { get; set; }
 
     public List<JsonObject> this[string entity] =>
         _records.TryGetValue(entity, out var records) ? records : _records[entity] = new List<JsonObject>();

@@ -64,11 +64,6 @@ public partial class ServiceApi
 
     private object Invoke(string method, Call call)
     {
-        if (Specials.TryGetValue($"{Name}.{method[..^"Async".Length]}", out var special))
-        {
-            return special(this, call);
-        }
-
         if (LookupTarget(method) is { } target)
         {
             return Page(_store[target].Where(r => Contains(r["name"], call.Query("filter")))
@@ -98,8 +93,78 @@ public partial class ServiceApi
                 var matched = Filter((string)call.Body["filterText"]).ToList();
                 Records.RemoveAll(matched.Contains);
                 return null;
+            case "CreateCertificateAsync":
+                return CreateCertificate(call.Body.AsObject());
+            case "GetCertificateAsync":
+                return GetCertificate(Guid.Parse(call.Query("id")));
+            case "GetStudentCertificatesAsync":
+                return GetStudentCertificates(Guid.Parse(call.Query("studentId")));
+            case "GetListToExcelAsync":
+                return ExcelFile(Filter(call.Query("filterText")));
+            case "GetContactPersonListToExcelAsync":
+                var students = Filter(call.Query("filterText")).ToList();
+                return ExcelFile(_store["ContactPerson"].Where(p => students.Any(s => Same(p["studentId"], s["id"]))));
+            case "GetFileWithBytesAsync":
+                var file = GetTempFile(call.Query("fileToken"));
+                return new { fileName = file.Name, fileType = file.Type, content = file.Content };
+            case "GetFileWithStreamAsync":
+                file = GetTempFile(call.Query("fileToken"));
+                return Results.File(file.Content, file.Type, file.Name);
+            case "GetDownloadTokenAsync":
+                return IssueToken();
+            case "GetListAsExcelFileAsync":
+                return ExcelStream(call, Filter(call.Query("filterText")));
+            case "GetImportStudentSampleExcelFileAsync":
+                return ExcelStream(call, new[] { new JsonObject { ["Name"] = null } });
+            case "CreateByImportAsync":
+                return Import(call.Body.AsArray().Select(r => r.DeepClone().AsObject()));
+            case "CreateByExcelImportAsync":
+                return Import(ReadXlsx(GetUpload((string)call.Body["fileId"]).Content));
+            case "UploadFileAsync":
+                return Upload(call);
+            case "GetFileAsync":
+                CheckToken(call.Query("downloadToken"));
+                file = GetUpload(call.Query("fileId"));
+                return Results.File(file.Content, file.Type, file.Name);
+            case "CreateAttachmentsAsync":
+                return CreateAttachments(call.Body.AsObject());
+            case "GetStudentActiveLeaveAsync":
+                return GetStudentActiveLeave(call.Id("studentId"));
+            case "BulkCreateAsync":
+                return BulkCreate(call.Body.AsObject());
+            case "ExtendAsync":
+                return Extend(Get(call.Id("id")), call.Body.AsObject());
+            case "ReportBackAfterLeaveAsync":
+                Get(call.Id("id"))["reportBackTime"] = DateTime.Now;
+                return null;
+            case "GetByUserAsync":
+                return Records.FirstOrDefault(r => Same(r["appUserId"], call.Id("id"))) ?? throw new HttpError(404, $"No student has user {call.Id("id")}");
+            case "GenerateSerialNumberAsync":
+                return GenerateSerialNumber(Get(call.Id("id")));
+            case "GetStudentClassAsync":
+                return GetStudentClass(call);
+            case "IsInClassAsync":
+                return GetStudentClass(call) != null;
+            case "GetOnGoingGradeAsync":
+                return GetOnGoingGrade(call.Query("tenantId"));
+            case "GetSettlementSummaryAsync":
+                return GetSettlementSummary(call.Query("filterText"));
+            case "GetSummaryAsync":
+                return GetSummary(call.Query("filterText"));
+            case "SyncCostAsync":
+                return SyncCost(Get(call.Id("id")));
+            case "GetEstimatedAnnualPayAmountAsync":
+                return EstimateAnnualPay(call.Query("payStructureId"), int.Parse(call.Query("months")));
+            case "CreateAnnualPayPlanAsync":
+                return CreateAnnualPayPlan(call.Body.AsObject());
+            case "UpdateAnnualPayPlanAsync":
+                return UpdateAnnualPayPlan(call.Body.AsObject());
+            case "CopyAsync":
+                return Copy(Get(call.Id("id")));
+            case "GetAllEntityTypeTagsAsync":
+                return GetAllEntityTypeTags(call.Query("entityType"));
             default:
-                throw new HttpError(501, $"{Name}.{method} is not served");
+                return SenseLink(method, call);
         }
     }
 

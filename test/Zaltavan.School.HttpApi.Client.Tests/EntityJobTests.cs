@@ -28,8 +28,6 @@ namespace Zaltavan.School;
 /// </summary>
 public class EntityJobTests : SchoolTestBase
 {
-    private static readonly DateTime Start = new DateTime(2026, 3, 1, 8, 0, 0);
-
     public EntityJobTests(SchoolFixture fixture) : base(fixture)
     {
     }
@@ -340,45 +338,4 @@ public class EntityJobTests : SchoolTestBase
 
     private static LeaveCreateDto Leave(string name, Guid user) => new LeaveCreateDto
         { Name = name, StudentId = Guid.NewGuid(), AppUserId = user, StartTime = Start, EndTime = Start.AddDays(2) };
-
-    private async Task<Guid> RoomAsync(string name)
-    {
-        var building = await CreateAsync<IBuildingsAppService>(new BuildingCreateDto { Name = name + "Building" });
-        return await CreateAsync<IRoomsAppService>(new RoomCreateDto { Name = name, BuildingId = building });
-    }
-
-    private async Task<Guid> ClassAsync(string name)
-    {
-        var category = await CreateAsync<IClassCategoriesAppService>(new ClassCategoryCreateDto { Name = name + "Category" });
-        return await CreateAsync<IClassesAppService>(new ClassCreateDto { Name = name, ClassCategoryId = category });
-    }
-
-    private async Task<Guid> StaffAsync(string name)
-    {
-        var job = await CreateAsync<IJobAppService>(new JobCreateDto { Name = name + "Job" });
-        return await CreateAsync<IStaffsAppService>(new StaffCreateDto { Name = name, AppUserId = await UserIdAsync("Ann"), JobId = job });
-    }
-
-    private async Task<Guid> PayUnitAsync(string name) => await CreateAsync<IPayUnitAppService>(new PayUnitCreateDto { Name = name });
-
-    private async Task<FollowCreateDto> FollowAsync(string name) => new FollowCreateDto
-    {
-        Name = name, AppUserId = await UserIdAsync("Ann"),
-        StudentId = await CreateAsync<IStudentsAppService>(new StudentCreateDto { Name = name + "Student" }),
-        FollowUpWayId = await CreateAsync<IFollowUpWayAppService>(new FollowUpWayCreateDto { Name = name + "Way" }),
-        FollowStatusId = await CreateAsync<IFollowStatusAppService>(new FollowStatusCreateDto { Name = name + "Status" })
-    };
-
-    private async Task<ReferralCreateDto> ReferralAsync(string name, decimal amount) => new ReferralCreateDto
-    {
-        Name = name, Amount = amount, AppUserId = await UserIdAsync("Bob"),
-        StudentId = await CreateAsync<IStudentsAppService>(new StudentCreateDto { Name = name + "Student" }),
-        ReferralCategoryId = await CreateAsync<IReferralCategoryAppService>(new ReferralCategoryCreateDto { Name = name + "Category" })
-    };
-
-    private async Task<SalaryCreateDto> SalaryAsync(string name) => new SalaryCreateDto
-    {
-        Name = name, Amount = 1000, StaffId = await StaffAsync(name + "Staff"),
-        PayStructureId = await CreateAsync<IPayStructureAppService>(new PayStructureCreateDto { Name = name + "Structure" })
-    };
 }

@@ -6,14 +6,23 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
 using Xunit;
+using Zaltavan.School.Buildings;
+using Zaltavan.School.Classes;
+using Zaltavan.School.Follows;
+using Zaltavan.School.Referrals;
+using Zaltavan.School.Rooms;
+using Zaltavan.School.Salaries;
 using Zaltavan.School.Shared;
 using Zaltavan.School.Staffs;
+using Zaltavan.School.Students;
 
 namespace Zaltavan.School;
 
 [Collection("School")]
 public abstract class SchoolTestBase
 {
+    protected static readonly DateTime Start = new DateTime(2026, 3, 1, 8, 0, 0);
+
     private static readonly JsonSerializerOptions Json = new JsonSerializerOptions(JsonSerializerDefaults.Web);
 
     protected SchoolTestBase(SchoolFixture fixture) => Fixture = fixture;
@@ -86,6 +95,47 @@ public abstract class SchoolTestBase
         Assert.StartsWith("404", await ErrorAsync(() => InvokeAsync<TService>("GetAsync", Guid.Parse((string)b["id"]))));
         Assert.Equal(1, (int)(await ListAsync<TService>(both, 10))["totalCount"]);
     }
+
+    protected async Task<Guid> RoomAsync(string name)
+    {
+        var building = await CreateAsync<IBuildingsAppService>(new BuildingCreateDto { Name = name + "Building" });
+        return await CreateAsync<IRoomsAppService>(new RoomCreateDto { Name = name, BuildingId = building });
+    }
+
+    protected async Task<Guid> ClassAsync(string name)
+    {
+        var category = await CreateAsync<IClassCategoriesAppService>(new ClassCategoryCreateDto { Name = name + "Category" });
+        return await CreateAsync<IClassesAppService>(new ClassCreateDto { Name = name, ClassCategoryId = category });
+    }
+
+    protected async Task<Guid> StaffAsync(string name)
+    {
+        var job = await CreateAsync<IJobAppService>(new JobCreateDto { Name = name + "Job" });
+        return await CreateAsync<IStaffsAppService>(new StaffCreateDto { Name = name, AppUserId = await UserIdAsync("Ann"), JobId = job });
+    }
+
+    protected async Task<Guid> PayUnitAsync(string name) => await CreateAsync<IPayUnitAppService>(new PayUnitCreateDto { Name = name });
+
+    protected async Task<FollowCreateDto> FollowAsync(string name) => new FollowCreateDto
+    {
+        Name = name, AppUserId = await UserIdAsync("Ann"),
+        StudentId = await CreateAsync<IStudentsAppService>(new StudentCreateDto { Name = name + "Student" }),
+        FollowUpWayId = await CreateAsync<IFollowUpWayAppService>(new FollowUpWayCreateDto { Name = name + "Way" }),
+        FollowStatusId = await CreateAsync<IFollowStatusAppService>(new FollowStatusCreateDto { Name = name + "Status" })
+    };
+
+    protected async Task<ReferralCreateDto> ReferralAsync(string name, decimal amount) => new ReferralCreateDto
+    {
+        Name = name, Amount = amount, AppUserId = await UserIdAsync("Bob"),
+        StudentId = await CreateAsync<IStudentsAppService>(new StudentCreateDto { Name = name + "Student" }),
+        ReferralCategoryId = await CreateAsync<IReferralCategoryAppService>(new ReferralCategoryCreateDto { Name = name + "Category" })
+    };
+
+    protected async Task<SalaryCreateDto> SalaryAsync(string name) => new SalaryCreateDto
+    {
+        Name = name, Amount = 1000, StaffId = await StaffAsync(name + "Staff"),
+        PayStructureId = await CreateAsync<IPayStructureAppService>(new PayStructureCreateDto { Name = name + "Structure" })
+    };
 
     private async Task<JsonNode> ListAsync<TService>(string filter, int maxResultCount)
     {
