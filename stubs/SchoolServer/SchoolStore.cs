@@ -17,10 +17,10 @@ public class SchoolStore
         this["AppUser"].AddRange(seed.GetSection("Users").GetChildren().Select(u => NewRecord(u["Name"])));
         this["FiscalYear"].AddRange(seed.GetSection("FiscalYears").GetChildren().Select(y => NewRecord(y["Name"])));
         var groups = seed.GetSection("SenseLink:Groups").GetChildren().ToList();
-        this["SenseLinkGroup"].AddRange(groups.Select((g, i) => new JsonObject { ["id"] = i + 1, ["name"] = g["Name"] }));
+        this["SenseLinkGroup"].AddRange(groups.Select((g, i) => new JsonObject { ["id"] = (long)i + 1, ["name"] = g["Name"] }));
         var users = seed.GetSection("SenseLink:Users").GetChildren().ToList();
         this["SenseLinkUser"].AddRange(users.Select((u, i) => new JsonObject
-            { ["id"] = i + 1, ["name"] = u["Name"], ["groupId"] = long.Parse(u["GroupId"] ?? "0"), ["blocklisted"] = false }));
+            { ["id"] = (long)i + 1, ["name"] = u["Name"], ["groupId"] = long.Parse(u["GroupId"] ?? "0"), ["blocklisted"] = false }));
     }
 
     public IConfigurationSection Seed { get; }

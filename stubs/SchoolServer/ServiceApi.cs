@@ -135,7 +135,7 @@ public partial class ServiceApi
             case "ExtendAsync":
                 return Extend(Get(call.Id("id")), call.Body.AsObject());
             case "ReportBackAfterLeaveAsync":
-                Get(call.Id("id"))["reportBackTime"] = DateTime.Now;
+                Get(call.Id("id"))["reportBackTime"] = DateTime.Now.ToString("O");
                 return null;
             case "GetByUserAsync":
                 return Records.FirstOrDefault(r => Same(r["appUserId"], call.Id("id"))) ?? throw new HttpError(404, $"No student has user {call.Id("id")}");
