@@ -37,9 +37,9 @@ public static class SchoolApi
         var app = WebApplication.CreateBuilder(new WebApplicationOptions { Args = args, ContentRootPath = AppContext.BaseDirectory }).Build();
         var store = new SchoolStore(app.Configuration.GetSection("Seed"));
         using var stream = typeof(SchoolApi).Assembly.GetManifestResourceStream("school-generate-proxy.json");
-        foreach (var (service, methods) in JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(stream))
+        foreach (var methods in JsonSerializer.Deserialize<Dictionary<string, Dictionary<string, string>>>(stream).Values)
         {
-            var api = new ServiceApi(store, service, methods);
+            var api = new ServiceApi(store, methods);
             foreach (var (method, action) in methods)
             {
                 var route = action.Split(' ', '?');

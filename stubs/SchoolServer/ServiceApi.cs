@@ -17,20 +17,14 @@ public partial class ServiceApi
 
     private readonly SchoolStore _store;
 
-    public ServiceApi(SchoolStore store, string service, Dictionary<string, string> methods)
+    public ServiceApi(SchoolStore store, Dictionary<string, string> methods)
     {
         _store = store;
-        Name = service[(service.LastIndexOf('.') + 2)..^"AppService".Length];
         var resource = methods.Values.First().Split(' ', '?')[1].Split('/')[2];
         Entity = SchoolApi.Resources.FirstOrDefault(r => r.Value == resource).Key;
         Targets = methods.Keys.Select(LookupTarget).Where(t => t != null && t != Entity).ToList();
         HasNavigation = methods.ContainsKey("GetWithNavigationPropertiesAsync");
     }
-
-    /// <summary>
-    /// The service's name less the leading I and trailing AppService, e.g. Leaves.
-    /// </summary>
-    public string Name { get; }
 
     public string Entity { get; }
 
@@ -163,14 +157,19 @@ public partial class ServiceApi
                 return Copy(Get(call.Id("id")));
             case "GetAllEntityTypeTagsAsync":
                 return GetAllEntityTypeTags(call.Query("entityType"));
-            default:
+            case "GetCompanyInfoAsync":
+            case "GetUsersAsync":
+            case "GetGroupsAsync":
+            case "MoveInBlackAsync":
                 return SenseLink(method, call);
+            default:
+                throw new HttpError(501, $"{method} is not served");
         }
     }
 
-    private JsonObject Get(Guid id, string entity = null)
+    private JsonObject Get(Guid id)
     {
-        return _store.Find(entity ?? Entity, id.ToString()) ?? throw new HttpError(404, $"There is no {entity ?? Entity} with id {id}");
+        return _store.Find(Entity, id.ToString()) ?? throw new HttpError(404, $"There is no {Entity} with id {id}");
     }
 
     private JsonObject Create(JsonObject input)
