@@ -48,8 +48,8 @@ public abstract class SchoolTestBase
 
     /// <summary>
     /// A "manage X" job through X's service: two records made, the list filtered by text that both
-    /// carry and paged, then filtered by text of the first and not the second; get, navigation and each lookup
-    /// show the first with its related records; update changes it; delete removes the second; an
+    /// carry and paged, then filtered by text of the first and not the second; get, navigation and
+    /// each lookup show the first with its related records; update changes it; delete removes the second; an
     /// unknown id is not found and a related id that names nothing is refused.
     /// </summary>
     protected async Task ManageAsync<TService>(string both, string onlyFirst, object first, object second, object update)
@@ -61,9 +61,9 @@ public abstract class SchoolTestBase
         var id = (string)a["id"];
         Assert.All(input.AsObject(), p => Assert.True(JsonNode.DeepEquals(p.Value, a[p.Key]), p.Key));
 
-        var page = await ListAsync<TService>(both, 1);
+        var page = await ListAsync<TService>(both, 1, 1);
         Assert.Equal(2, (int)page["totalCount"]);
-        Assert.Single(page["items"].AsArray());
+        Assert.Equal((string)b["id"], (string)Entity(Assert.Single(page["items"].AsArray()))["id"]);
         var found = (await ListAsync<TService>(onlyFirst, 1000))["items"].AsArray().Select(i => (string)Entity(i)["id"]).ToList();
         Assert.Contains(id, found);
         Assert.DoesNotContain((string)b["id"], found);
@@ -137,12 +137,13 @@ public abstract class SchoolTestBase
         PayStructureId = await CreateAsync<IPayStructureAppService>(new PayStructureCreateDto { Name = name + "Structure" })
     };
 
-    private async Task<JsonNode> ListAsync<TService>(string filter, int maxResultCount)
+    private async Task<JsonNode> ListAsync<TService>(string filter, int maxResultCount, int skipCount = 0)
     {
         var type = typeof(TService).GetMethod("GetListAsync").GetParameters()[0].ParameterType;
         var input = ToNode(Activator.CreateInstance(type));
         input["filterText"] = filter;
         input["maxResultCount"] = maxResultCount;
+        input["skipCount"] = skipCount;
         return await InvokeAsync<TService>("GetListAsync", input.Deserialize(type, Json));
     }
 
