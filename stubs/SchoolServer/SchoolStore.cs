@@ -46,8 +46,13 @@ public class SchoolStore
 
     public JsonObject Find(string entity, JsonNode id)
     {
-        return id == null ? null : this[entity].FirstOrDefault(r => string.Equals((string)r["id"], (string)id, StringComparison.OrdinalIgnoreCase));
+        return id == null ? null : this[entity].FirstOrDefault(r => Same(r["id"], id));
     }
+
+    /// <summary>
+    /// Whether a stored id is the given one, whatever the case of its hex digits.
+    /// </summary>
+    public static bool Same(JsonNode value, object id) => string.Equals((string)value, id?.ToString(), StringComparison.OrdinalIgnoreCase);
 
     private static JsonObject NewRecord(string name)
     {

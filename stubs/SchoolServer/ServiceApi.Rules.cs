@@ -170,5 +170,5 @@ public partial class ServiceApi
 
     private static DateTime Time(JsonNode value) => DateTime.Parse((string)value);
 
-    private static bool Same(JsonNode value, object id) => string.Equals((string)value, id?.ToString(), StringComparison.OrdinalIgnoreCase);
+    private static bool Same(JsonNode value, object id) => SchoolStore.Same(value, id);
 }
