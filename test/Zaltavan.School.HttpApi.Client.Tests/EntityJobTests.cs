@@ -98,8 +98,8 @@ public class EntityJobTests : SchoolTestBase
     }
 
     [Fact]
-    public Task Manage_class_categories() => ManageAsync<IClassCategoriesAppService>("Cc-", "Cc-1",
-        new ClassCategoryCreateDto { Name = "Cc-1" }, new ClassCategoryCreateDto { Name = "Cc-2" }, new ClassCategoryUpdateDto { Name = "Cc-9" });
+    public Task Manage_class_categories() => ManageAsync<IClassCategoriesAppService>("Ccat-", "Ccat-1",
+        new ClassCategoryCreateDto { Name = "Ccat-1" }, new ClassCategoryCreateDto { Name = "Ccat-2" }, new ClassCategoryUpdateDto { Name = "Ccat-9" });
 
     [Fact]
     public async Task Manage_classes()
