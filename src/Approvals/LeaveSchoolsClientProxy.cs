@@ -91,8 +91,8 @@ namespace Zaltavan.School.Controllers.Approvals
         }
 
         /// <summary>
-        /// The certificate is returned as a FileDto, so the file content travels inside the
-        /// response body rather than as a raw stream.
+        /// The certificate is returned as a FileDto, whose FileToken fetches the file content
+        /// through ITempFileAppService rather than as a raw stream.
         /// </summary>
         public virtual async Task<FileDto> GetCertificateAsync(GetCertificateInput input)
         {

@@ -31,8 +31,8 @@ namespace Zaltavan.School.Controllers.Referrals
         }
 
         /// <summary>
-        /// Returns the spreadsheet as a FileDto rather than a stream, so the whole file comes back
-        /// in one response.
+        /// Returns the spreadsheet as a FileDto rather than a stream; its FileToken fetches the file
+        /// through ITempFileAppService.
         /// </summary>
         public virtual async Task<FileDto> GetListToExcelAsync(GetReferralSettlementsInput input)
         {

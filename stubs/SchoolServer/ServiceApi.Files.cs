@@ -72,7 +72,9 @@ public partial class ServiceApi
     private static byte[] Xlsx(IEnumerable<JsonObject> records)
     {
         var stream = new MemoryStream();
-        stream.SaveAs(records.Select(r => r.ToDictionary(p => p.Key, p => (object)p.Value?.ToString())).ToList());
+        var rows = records.ToList();
+        var columns = rows.SelectMany(r => r.Select(p => p.Key)).Distinct().ToList();
+        stream.SaveAs(rows.Select(r => columns.ToDictionary(c => c, c => (object)r[c]?.ToString())).ToList());
         return stream.ToArray();
     }
 

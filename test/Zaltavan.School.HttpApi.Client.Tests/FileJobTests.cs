@@ -65,6 +65,7 @@ public class FileJobTests : SchoolTestBase
             await CreateAsync<IContactPersonAppService>(new ContactPersonCreateDto { Name = name + " Parent", StudentId = students[^1] });
         }
 
+        var serialNumber = await Get<IStudentsAppService>().GenerateSerialNumberAsync(students[0]);
         var names = new[] { "Xls A", "Xls B" };
         Assert.Equal(names, await NamesAsync(await Get<IRoomsAppService>().GetListToExcelAsync(new GetRoomsInput { FilterText = "Xls " })));
         Assert.Equal(names, await NamesAsync(await Get<IReferralSettlementAppService>().GetListToExcelAsync(new GetReferralSettlementsInput { FilterText = "Xls " })));
@@ -72,6 +73,7 @@ public class FileJobTests : SchoolTestBase
         var file = await Get<IStudentsAppService>().GetListToExcelAsync(new GetStudentsInput { FilterText = "Xls " });
         Assert.Equal(XlsxType, file.FileType);
         Assert.Equal(names, await NamesAsync(file));
+        Assert.Equal(new[] { serialNumber, null }, Names(new MemoryStream((await Get<ITempFileAppService>().GetFileWithBytesAsync(file)).Content), "serialNumber"));
         Assert.Equal(new[] { "Xls A Parent" }, await NamesAsync(await Get<IStudentsAppService>().GetContactPersonListToExcelAsync(new GetStudentsInput { FilterText = "Xls A" })));
 
         using (var stream = await Get<ITempFileAppService>().GetFileWithStreamAsync(file))
@@ -176,10 +178,10 @@ public class FileJobTests : SchoolTestBase
         return Names(new MemoryStream((await Get<ITempFileAppService>().GetFileWithBytesAsync(file)).Content));
     }
 
-    private static string[] Names(Stream xlsx)
+    private static string[] Names(Stream xlsx, string column = "name")
     {
         var stream = new MemoryStream();
         xlsx.CopyTo(stream);
-        return stream.Query(useHeaderRow: true).Cast<IDictionary<string, object>>().Select(r => r["name"]?.ToString()).ToArray();
+        return stream.Query(useHeaderRow: true).Cast<IDictionary<string, object>>().Select(r => r[column]?.ToString()).ToArray();
     }
 }
