@@ -73,7 +73,7 @@ public class FileJobTests : SchoolTestBase
         var file = await Get<IStudentsAppService>().GetListToExcelAsync(new GetStudentsInput { FilterText = "Xls " });
         Assert.Equal(XlsxType, file.FileType);
         Assert.Equal(names, await NamesAsync(file));
-        Assert.Equal(new[] { serialNumber, null }, Names(new MemoryStream((await Get<ITempFileAppService>().GetFileWithBytesAsync(file)).Content), "serialNumber"));
+        Assert.Equal(new[] { serialNumber, null }, await NamesAsync(file, "serialNumber"));
         Assert.Equal(new[] { "Xls A Parent" }, await NamesAsync(await Get<IStudentsAppService>().GetContactPersonListToExcelAsync(new GetStudentsInput { FilterText = "Xls A" })));
 
         using (var stream = await Get<ITempFileAppService>().GetFileWithStreamAsync(file))
@@ -173,9 +173,9 @@ public class FileJobTests : SchoolTestBase
         return Encoding.UTF8.GetString((await Get<ITempFileAppService>().GetFileWithBytesAsync(file)).Content);
     }
 
-    private async Task<string[]> NamesAsync(FileDto file)
+    private async Task<string[]> NamesAsync(FileDto file, string column = "name")
     {
-        return Names(new MemoryStream((await Get<ITempFileAppService>().GetFileWithBytesAsync(file)).Content));
+        return Names(new MemoryStream((await Get<ITempFileAppService>().GetFileWithBytesAsync(file)).Content), column);
     }
 
     private static string[] Names(Stream xlsx, string column = "name")
